@@ -64,7 +64,7 @@ Color fill=_pressed?PressColor:Blend(BaseColor,HoverColor,_hoverLevel);
 if(ShowGlow&&_hoverLevel>.01f){using Pen outer=new(Color.FromArgb((int)(100*_hoverLevel),HoverColor),4);g.DrawPath(outer,path);}
 // Outline style uses fixed colours, so BaseColor, HoverColor and PressColor have no effect here.
 if(OutlineStyle){using SolidBrush b=new(Blend(Color.FromArgb(17,11,24),Color.FromArgb(45,26,62),_hoverLevel));g.FillPath(b,path);}
-else{using LinearGradientBrush brush=new(new Rectangle(0,0,Width-1,Height-1),fill,ControlPaint.Dark(fill,.15f),90f);g.FillPath(brush,path);
+else{using LinearGradientBrush brush=new(rect,fill,ControlPaint.Dark(fill,.15f),90f);g.FillPath(brush,path);
 // The gloss covers the top half, fading from faint white to transparent.
 Rectangle glossRect=new(1,1,Width-3,Height/2-1);using GraphicsPath gloss=Form1.GetRoundedPathPublic(1,1,Width-3,Height/2-1,Radius);using LinearGradientBrush lg=new(glossRect,Color.FromArgb(30,255,255,255),Color.FromArgb(0,255,255,255),90f);g.FillPath(lg,gloss);
 }
